@@ -6,6 +6,14 @@ public enum DLProtocol
 }
 
 /// <summary>
+/// The logger's log mode, as register 65520 holds it. BlockRolling is log mode 1.
+/// </summary>
+public enum CLog_Mode
+{
+    Event, BlockRolling,
+}
+
+/// <summary>
 /// A value type, so assigning it copies every field. Edits to a copy do not reach the stored
 /// status.
 /// </summary>
