@@ -80,7 +80,6 @@ namespace DLUtility
             // 
             // gbGetRecorder
             // 
-            this.gbGetRecorder.Controls.Add(this.gbLoadFile);
             this.gbGetRecorder.Controls.Add(this.groupBox5);
             this.gbGetRecorder.Controls.Add(this.btnSaveLogData);
             this.gbGetRecorder.Controls.Add(this.btnGetRecorder);
@@ -96,7 +95,8 @@ namespace DLUtility
             // 
             this.gbLoadFile.Controls.Add(this.txtFileName);
             this.gbLoadFile.Controls.Add(this.btnLoad);
-            this.gbLoadFile.Location = new System.Drawing.Point(791, 13);
+            this.gbLoadFile.Dock = System.Windows.Forms.DockStyle.Top;
+            this.gbLoadFile.Font = new System.Drawing.Font("Arial", 9.75F);
             this.gbLoadFile.Name = "gbLoadFile";
             this.gbLoadFile.Size = new System.Drawing.Size(220, 49);
             this.gbLoadFile.TabIndex = 10;
@@ -117,6 +117,7 @@ namespace DLUtility
             this.btnLoad.TabIndex = 2;
             this.btnLoad.Text = "Load File";
             this.btnLoad.UseVisualStyleBackColor = true;
+            this.btnLoad.Click += new System.EventHandler(this.btnLoad_Click_1);
             // 
             // groupBox5
             // 
@@ -527,6 +528,7 @@ namespace DLUtility
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.gbGetRecorder);
+            this.Controls.Add(this.gbLoadFile);
             this.Name = "LoadLogData";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Load Log Data";

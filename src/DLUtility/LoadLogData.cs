@@ -149,7 +149,6 @@ namespace DLUtility
                 dgLoadFile.Width = dgLoadFile.Width + dgStyle.GridColumnStyles[2].Width + dgStyle.GridColumnStyles[3].Width;
             }
             
-            dgLoadFile.TableStyles.Add(dgStyle);
             if (Main.isGetRecorder == false)
             {
                 if (ReadDataFromFile() > 0)
@@ -165,8 +164,8 @@ namespace DLUtility
         }
 
         /// <summary>
-        /// This reads comma-separated lines into both testRecorders and tbLoadFile, and returns the
-        /// number of lines read. Each line needs at least 4 fields. A short line throws, and so
+        /// This reads comma-separated lines into testRecorders, tbLoadFile and the chart's
+        /// tbLoadFile_ForDraw, and returns the number of lines read. Each line needs at least 4 fields. A short line throws, and so
         /// does a line past 16368 entries.
         /// </summary>
         private int ReadDataFromFile()//POINT
@@ -212,6 +211,12 @@ namespace DLUtility
                     dr[0] = Main.testRecorders[iLineCount].Temp;
                     dr[1] = Main.testRecorders[iLineCount].Humi;
                 }
+
+                // The chart table takes its values with a "." decimal point.
+                DataRow dr2 = tbLoadFile_ForDraw.NewRow();
+                dr2[col2] = Main.testRecorders[iLineCount].Temp.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                dr2[col3] = Main.testRecorders[iLineCount].Humi.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                tbLoadFile_ForDraw.Rows.Add(dr2);
 
                 Graphics f = dgLoadFile.CreateGraphics();
                 tbLoadFile.Rows.Add(dr);

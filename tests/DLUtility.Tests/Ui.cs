@@ -28,8 +28,12 @@ namespace DLUtility.Tests
         private readonly HashSet<Form> _Seen = new HashSet<Form>();
         private Exception _Error;
 
+        /// <summary>
+        /// Starts as the program starts: a new Main, and no log settings read yet.
+        /// </summary>
         public Ui()
         {
+            Main.DLConfigStatus = new DL_ConfigStatus();
             Main.Show();
             _Seen.Add(Main);
             _Timer = StartTimer();
@@ -71,7 +75,10 @@ namespace DLUtility.Tests
 
         private static object Field(object owner, string name)
         {
-            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            Type type = owner.GetType();
+            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null)
+                type = type.BaseType;
+            return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         private void Tick(object sender, EventArgs e)
@@ -99,6 +106,7 @@ namespace DLUtility.Tests
                     object dialog = Field(form, "owner");
                     ((ComboBox)Field(dialog, "fileNameComboBox")).Text = Files.Dequeue();
                     ((Button)Field(dialog, "openSaveButton")).PerformClick();
+                    _Seen.Remove(form); // the dialog shows the same window again next time
                 }
                 else
                     throw new Exception("Unexpected window: " + form.Text);
