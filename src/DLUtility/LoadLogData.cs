@@ -740,13 +740,12 @@ namespace DLUtility
                 toolStripProgressBar1.Value = 0;
             }
 
-            // This runs after both success and failure, so the save button ends up enabled even
-            // after a failed download.
+            // This runs after both success and failure; the save button keeps the state each
+            // branch gave it.
             this.Cursor = Cursors.Default;
             labStatus.Visible = false;
             labStatus.Image = null;
             toolStripProgressBar1.Value = 0;
-            btnSaveLogData.Enabled = true;
         }
 
         public byte ascii_to_hex(byte c)//十進位for ascii

@@ -110,6 +110,18 @@ namespace DLUtility.Tests
         }
 
         [Fact]
+        public void AFailedDownloadLeavesSaveAsFileDisabled()
+        {
+            // Three days of a full rolling log asked of a device that holds one record: it refuses.
+            using (Device device = new Device(1, 0, true, DateTime.Now.AddDays(-3), new[] { "20,50" }))
+            using (Ui ui = Get(device))
+            {
+                Assert.Equal(new[] { "The data downloaded from the data logger 1 fail." }, ui.Messages);
+                Assert.False(Ui.Get<System.Windows.Forms.Button>(ui.Window, "btnSaveLogData").Enabled);
+            }
+        }
+
+        [Fact]
         public void AnEmptyLogHasNoValidData()
         {
             using (Device device = new Device(0, 0, true, DateTime.Now, new string[0]))
