@@ -33,6 +33,8 @@ namespace DLUtility.Tests
         /// </summary>
         public Ui()
         {
+            // The expected texts are written with "." decimals, whatever the machine's culture.
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
             Main.DLConfigStatus = new DL_ConfigStatus();
             Main.Show();
             _Seen.Add(Main);
