@@ -165,8 +165,8 @@ namespace DLUtility
 
         /// <summary>
         /// This reads comma-separated lines into testRecorders, tbLoadFile and the chart's
-        /// tbLoadFile_ForDraw, and returns the number of lines read. Each line needs at least 4 fields. A short line throws, and so
-        /// does a line past 16368 entries.
+        /// tbLoadFile_ForDraw, and returns the number of lines read. Each line needs at least 4
+        /// fields. A short line throws, and so does a line past 16368 entries.
         /// </summary>
         private int ReadDataFromFile()//POINT
         {          

@@ -86,8 +86,9 @@ namespace DLUtility.Tests
         private void Tick(object sender, EventArgs e)
         {
             Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !_Seen.Contains(f));
-            if (form == null || !_Seen.Add(form))
+            if (form == null)
                 return;
+            _Seen.Add(form);
             try
             {
                 if (form is LoadLogData)
