@@ -43,7 +43,7 @@ namespace DLUtility.User_define
 
         public string FrontAddZero(string InputData, byte TotalNumber)
         {
-            string TempData = "";
+            string TempData = InputData;
             string TempData2 = InputData;
             for (byte i = 0; i < TotalNumber-InputData.Length; i++)
             {
@@ -82,7 +82,7 @@ namespace DLUtility.User_define
         public int CalculateInterval(long StartTicks, long EndTicks)
         {
             int Interval = 0;
-            Interval = (int)(EndTicks - StartTicks) / 10;
+            Interval = (int)((EndTicks - StartTicks) / 10);
             return Interval;
         }
 
