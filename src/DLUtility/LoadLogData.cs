@@ -165,8 +165,9 @@ namespace DLUtility
 
         /// <summary>
         /// This reads comma-separated lines into testRecorders, tbLoadFile and the chart's
-        /// tbLoadFile_ForDraw, and returns the number of lines read. Each line needs at least 4
-        /// fields. A short line throws, and so does a line past 16368 entries.
+        /// tbLoadFile_ForDraw, and returns the number of lines read. Temperature and humidity are
+        /// the last two fields, after the date and time when a line has them, as this tool saves
+        /// them. A line with fewer than 2 fields throws, and so does a line past 16368 entries.
         /// </summary>
         private int ReadDataFromFile()//POINT
         {          
@@ -181,27 +182,26 @@ namespace DLUtility
                 string[] date, time;
                 if (isAddDT2table)
                 {
-                    // The date fields are passed to DateTime in order, as year, month, day. A file
-                    // whose dates are written D/M/Y would therefore be read with the day as the
-                    // year.
+                    // The date fields are read as day, month, year (D/M/Y), as the table and the
+                    // saved files write them.
                     date = sArray[0].Split('/');
                     time = sArray[1].Split(':');
                     Main.testRecorders[iLineCount].dt = new DateTime(
-                        Convert.ToInt16(date[0]),
-                        Convert.ToInt16(date[1]),
                         Convert.ToInt16(date[2]),
+                        Convert.ToInt16(date[1]),
+                        Convert.ToInt16(date[0]),
                         Convert.ToInt16(time[0]),
                         Convert.ToInt16(time[1]),
                         Convert.ToInt16(time[2]));
                 }
 
-                Main.testRecorders[iLineCount].Temp = Convert.ToDouble(sArray[2]);//浮點數double
-                Main.testRecorders[iLineCount].Humi = Convert.ToDouble(sArray[3]);
+                Main.testRecorders[iLineCount].Temp = Convert.ToDouble(sArray[sArray.Length - 2]);//浮點數double
+                Main.testRecorders[iLineCount].Humi = Convert.ToDouble(sArray[sArray.Length - 1]);
 
                 DataRow dr = tbLoadFile.NewRow();
                 if (isAddDT2table)
                 {
-                    dr[0] = Main.testRecorders[iLineCount].dt.Date.ToString().Substring(0, 9);
+                    dr[0] = Main.testRecorders[iLineCount].dt.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     dr[1] = Main.testRecorders[iLineCount].dt.TimeOfDay.ToString();
                     dr[2] = Main.testRecorders[iLineCount].Temp;
                     dr[3] = Main.testRecorders[iLineCount].Humi;
@@ -988,8 +988,8 @@ namespace DLUtility
         }
 
         /// <summary>
-        /// Any failure while loading a file is swallowed, so a malformed file leaves the table
-        /// partly filled and shows no message.
+        /// A failure while loading a file is shown in a message, and the table keeps the rows read
+        /// before it.
         /// </summary>
         private void btnLoad_Click_1(object sender, EventArgs e)
         {
@@ -1008,8 +1008,9 @@ namespace DLUtility
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("The file could not be loaded. " + ex.Message, "Error");
             }
         }
 

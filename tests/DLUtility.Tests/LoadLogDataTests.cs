@@ -19,13 +19,15 @@ namespace DLUtility.Tests
             return file;
         }
 
-        private static Ui LoadFile(string file)
+        private static Ui LoadFile(string file, bool withDateAndTime = false)
         {
             Ui ui = new Ui();
             ui.Files.Enqueue(file);
             ui.Script = form =>
             {
                 Assert.True(Ui.Get<GroupBox>(form, "gbLoadFile").Visible);
+                // File mode has no Date/Time choice of its own; the reader's Date/Time branch takes this.
+                LoadLogData.isAddDT2table = withDateAndTime;
                 Ui.Click(form, "btnLoad");
             };
             ui.Press("btnLoadFile");
@@ -46,11 +48,26 @@ namespace DLUtility.Tests
         }
 
         [Fact]
-        public void AMalformedFileKeepsTheRowsBeforeItWithoutACrash()
+        public void FilesSavedWithOrWithoutDateAndTimeLoadBack()
+        {
+            using (Ui ui = LoadFile(TempFile(".csv", "+25.10,+60.23", "-1.50,+45.00")))
+            {
+                Assert.Empty(ui.Messages);
+                Assert.Equal(new[] { "25.1,60.23", "-1.5,45" }, GetRecordsTests.Rows(ui.Window.tbLoadFile));
+            }
+            using (Ui ui = LoadFile(TempFile(".csv", "14/12/2026,05:06:00,+25.10,+60.23"), true))
+            {
+                Assert.Empty(ui.Messages);
+                Assert.Equal(new[] { "14/12/2026,05:06:00,25.1,60.23" }, GetRecordsTests.Rows(ui.Window.tbLoadFile));
+            }
+        }
+
+        [Fact]
+        public void AMalformedFileKeepsTheRowsBeforeItAndIsReported()
         {
             using (Ui ui = LoadFile(TempFile(".txt", "2026/12/01,10:00:00,25.10,60.23", "no records here")))
             {
-                Assert.Empty(ui.Messages);
+                Assert.StartsWith("The file could not be loaded. ", Assert.Single(ui.Messages));
                 Assert.Equal(new[] { "25.1,60.23" }, GetRecordsTests.Rows(ui.Window.tbLoadFile));
             }
         }
