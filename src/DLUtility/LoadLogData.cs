@@ -148,6 +148,7 @@ namespace DLUtility
                 dgStyle.GridColumnStyles[3].Width = (int)f.MeasureString(tbLoadFile.Columns[3].ToString(), dgLoadFile.Font).Width + 4;
                 dgLoadFile.Width = dgLoadFile.Width + dgStyle.GridColumnStyles[2].Width + dgStyle.GridColumnStyles[3].Width;
             }
+            f.Dispose();
             
             if (Main.isGetRecorder == false)
             {
@@ -219,6 +220,7 @@ namespace DLUtility
                 tbLoadFile_ForDraw.Rows.Add(dr2);
 
                 Graphics f = dgLoadFile.CreateGraphics();
+                f.Dispose();
                 tbLoadFile.Rows.Add(dr);
                 iLineCount++;
             }
@@ -687,6 +689,7 @@ namespace DLUtility
                         }
                     }
                     Graphics f = dgLoadFile.CreateGraphics();
+                    f.Dispose();
                     tbLoadFile.Rows.Add(dr);
                     tbLoadFile_ForDraw.Rows.Add(dr2);
 
