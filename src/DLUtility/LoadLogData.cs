@@ -773,10 +773,12 @@ namespace DLUtility
             else
                 cmd = cmd + "\r";
 
-            // The command is sent up to 3 times, but all attempts share one 2-second timer. Once
-            // iTimeOut is set, the remaining attempts skip the wait loop.
+            // The command is sent up to 3 times, and each attempt waits up to 2 seconds for the
+            // reply.
             for (int wtC = 0; wtC < 3; wtC++)
             {
+                iTimeOut = 0;
+                tmrTimeout.Enabled = true;
                 Main.axMSComm1.DiscardInBuffer();
                 Main.axMSComm1.Write(cmd);
 
