@@ -763,9 +763,7 @@ namespace DLUtility
         public bool WaitForRes(string cmd, int ibufLen, int iReadLen, string compareStr)
         {
             bool ret = false;
-            iTimeOut = 0;
             tmrTimeout.Interval = 2000;
-            tmrTimeout.Enabled = true;
             RxBuff2 = new byte[ibufLen];
 
             if (Main.DLConfigStatus.isChksumEnabled)
