@@ -176,55 +176,61 @@ namespace DLUtility
             Main.testRecorders = new DL100_Recorder[16368];  //創建新陣列，實體
 
             StreamReader sr = new StreamReader(txtFileName.Text);            
-            iLineCount = 0;
-            while ((line = sr.ReadLine()) != null)
+            try
             {
-                string[] sArray = line.Split(',');
-                string[] date, time;
-                if (isAddDT2table)
+                iLineCount = 0;
+                while ((line = sr.ReadLine()) != null)
                 {
-                    // The date fields are read as day, month, year (D/M/Y), as the table and the
-                    // saved files write them.
-                    date = sArray[0].Split('/');
-                    time = sArray[1].Split(':');
-                    Main.testRecorders[iLineCount].dt = new DateTime(
-                        Convert.ToInt16(date[2]),
-                        Convert.ToInt16(date[1]),
-                        Convert.ToInt16(date[0]),
-                        Convert.ToInt16(time[0]),
-                        Convert.ToInt16(time[1]),
-                        Convert.ToInt16(time[2]));
+                    string[] sArray = line.Split(',');
+                    string[] date, time;
+                    if (isAddDT2table)
+                    {
+                        // The date fields are read as day, month, year (D/M/Y), as the table and the
+                        // saved files write them.
+                        date = sArray[0].Split('/');
+                        time = sArray[1].Split(':');
+                        Main.testRecorders[iLineCount].dt = new DateTime(
+                            Convert.ToInt16(date[2]),
+                            Convert.ToInt16(date[1]),
+                            Convert.ToInt16(date[0]),
+                            Convert.ToInt16(time[0]),
+                            Convert.ToInt16(time[1]),
+                            Convert.ToInt16(time[2]));
+                    }
+
+                    Main.testRecorders[iLineCount].Temp = Convert.ToDouble(sArray[sArray.Length - 2]);//浮點數double
+                    Main.testRecorders[iLineCount].Humi = Convert.ToDouble(sArray[sArray.Length - 1]);
+
+                    DataRow dr = tbLoadFile.NewRow();
+                    if (isAddDT2table)
+                    {
+                        dr[0] = Main.testRecorders[iLineCount].dt.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                        dr[1] = Main.testRecorders[iLineCount].dt.TimeOfDay.ToString();
+                        dr[2] = Main.testRecorders[iLineCount].Temp;
+                        dr[3] = Main.testRecorders[iLineCount].Humi;
+                    }
+                    else
+                    {
+                        dr[0] = Main.testRecorders[iLineCount].Temp;
+                        dr[1] = Main.testRecorders[iLineCount].Humi;
+                    }
+
+                    // The chart table takes its values with a "." decimal point.
+                    DataRow dr2 = tbLoadFile_ForDraw.NewRow();
+                    dr2[col2] = Main.testRecorders[iLineCount].Temp.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    dr2[col3] = Main.testRecorders[iLineCount].Humi.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    tbLoadFile_ForDraw.Rows.Add(dr2);
+
+                    Graphics f = dgLoadFile.CreateGraphics();
+                    f.Dispose();
+                    tbLoadFile.Rows.Add(dr);
+                    iLineCount++;
                 }
-
-                Main.testRecorders[iLineCount].Temp = Convert.ToDouble(sArray[sArray.Length - 2]);//浮點數double
-                Main.testRecorders[iLineCount].Humi = Convert.ToDouble(sArray[sArray.Length - 1]);
-
-                DataRow dr = tbLoadFile.NewRow();
-                if (isAddDT2table)
-                {
-                    dr[0] = Main.testRecorders[iLineCount].dt.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
-                    dr[1] = Main.testRecorders[iLineCount].dt.TimeOfDay.ToString();
-                    dr[2] = Main.testRecorders[iLineCount].Temp;
-                    dr[3] = Main.testRecorders[iLineCount].Humi;
-                }
-                else
-                {
-                    dr[0] = Main.testRecorders[iLineCount].Temp;
-                    dr[1] = Main.testRecorders[iLineCount].Humi;
-                }
-
-                // The chart table takes its values with a "." decimal point.
-                DataRow dr2 = tbLoadFile_ForDraw.NewRow();
-                dr2[col2] = Main.testRecorders[iLineCount].Temp.ToString(System.Globalization.CultureInfo.InvariantCulture);
-                dr2[col3] = Main.testRecorders[iLineCount].Humi.ToString(System.Globalization.CultureInfo.InvariantCulture);
-                tbLoadFile_ForDraw.Rows.Add(dr2);
-
-                Graphics f = dgLoadFile.CreateGraphics();
-                f.Dispose();
-                tbLoadFile.Rows.Add(dr);
-                iLineCount++;
             }
-            sr.Close();
+            finally
+            {
+                sr.Close();
+            }
             return iLineCount;
         }
 
