@@ -378,6 +378,8 @@ namespace DLUtility
                 if (!res)
                 {
                     MessageBox.Show("Function failed.", "Error");//通訊失敗
+                    toolStripProgressBar1.Visible = false;
+                    labStatus.Visible = false;
                     return;
                 }
 
@@ -414,6 +416,8 @@ namespace DLUtility
             else
             {
                 MessageBox.Show("There was no response from " + Main.DLConfigStatus.ModuleNickName + ".", "Error");
+                toolStripProgressBar1.Visible = false;
+                labStatus.Visible = false;
                 return;
             }
 
