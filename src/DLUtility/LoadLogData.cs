@@ -346,8 +346,8 @@ namespace DLUtility
         {
             short temp16 = 0;
             short humi16 = 0;
-            short tempTimeout = 0;
-            short humiTimeout = 0;          
+            short tempPrevious = 0;
+            short humiPrevious = 0;          
             byte[] tmpBuff = new byte[100];
             DateTime rd1stLogTime;
             DateTime logdisTime = new DateTime(1970, 1, 1, 0, 0, 0);
@@ -515,18 +515,18 @@ namespace DLUtility
                     // repeats the last non-zero pair.
                     if (i == 0)
                     {  //20170404修改
-                        tempTimeout = temp16;   //第一格為0000則給定為0讀出第二格值
-                        humiTimeout = humi16;
+                        tempPrevious = temp16;   //第一格為0000則給定為0讀出第二格值
+                        humiPrevious = humi16;
                     }
                     else
                     {
                         if (temp16 == 0 && humi16 == 0)  //連續2格為0則取得下一個值
                         {
-                            temp16 = tempTimeout;  //紀錄前一個值
-                            humi16 = humiTimeout;
+                            temp16 = tempPrevious;  //紀錄前一個值
+                            humi16 = humiPrevious;
                         }
-                        tempTimeout = temp16;  //紀錄這個值
-                        humiTimeout = humi16;
+                        tempPrevious = temp16;  //紀錄這個值
+                        humiPrevious = humi16;
                     }
                     // The divisor is a double, so the result keeps two decimals. Example: -150
                     // becomes -1.50.
