@@ -85,8 +85,6 @@ namespace DLUtility
 
         private void LoadDataFromFileAndDraw()
         {
-            string line = Main.tmpGstr;           
-
             tbLoadFile = new System.Data.DataTable();
             if (isAddDT2table)
             {
@@ -112,7 +110,6 @@ namespace DLUtility
 
             Graphics f = dgLoadFile.CreateGraphics();
             DataTable dataTable = (System.Data.DataTable)dgLoadFile.DataSource;
-            int i = dataTable.Rows.Count;
             dgLoadFile.TableStyles.Clear();                  //清空表樣式
             dgStyle = new DataGridTableStyle();              //創建一個新表格樣式            
             dgStyle.MappingName = dataTable.TableName;       //將表格名稱指定為表格表樣式名稱
@@ -133,13 +130,10 @@ namespace DLUtility
             }
             dgLoadFile.TableStyles.Add(dgStyle);
 
-            GridColumnStylesCollection q = dgLoadFile.TableStyles[0].GridColumnStyles;
-            DataGridTextBoxColumn cs = new DataGridTextBoxColumn();
-
             // Columns 0 and 1 always exist, because the table always has at least two columns. The
             // grid width is fitted to the header text plus a fixed margin.
-            dgStyle.GridColumnStyles[0].Width = (int)f.MeasureString(col0.ToString(), dgLoadFile.Font).Width + 4;
-            dgStyle.GridColumnStyles[1].Width = (int)f.MeasureString(col1.ToString(), dgLoadFile.Font).Width + 4;
+            dgStyle.GridColumnStyles[0].Width = (int)f.MeasureString(col0, dgLoadFile.Font).Width + 4;
+            dgStyle.GridColumnStyles[1].Width = (int)f.MeasureString(col1, dgLoadFile.Font).Width + 4;
             dgLoadFile.Width = dgStyle.GridColumnStyles[0].Width + dgStyle.GridColumnStyles[1].Width + 55;  //調整表格寬度符合內容
             // Columns 2 and 3 exist only when Date and Time columns were added.
             if (isAddDT2table)
@@ -221,8 +215,6 @@ namespace DLUtility
                     dr2[col3] = Main.testRecorders[iLineCount].Humi.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     tbLoadFile_ForDraw.Rows.Add(dr2);
 
-                    Graphics f = dgLoadFile.CreateGraphics();
-                    f.Dispose();
                     tbLoadFile.Rows.Add(dr);
                     iLineCount++;
                 }
@@ -698,8 +690,6 @@ namespace DLUtility
                             }
                         }
                     }
-                    Graphics f = dgLoadFile.CreateGraphics();
-                    f.Dispose();
                     tbLoadFile.Rows.Add(dr);
                     tbLoadFile_ForDraw.Rows.Add(dr2);
 
@@ -835,7 +825,6 @@ namespace DLUtility
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 string fileName = saveFileDialog1.FileNames[0];
-                int fileNameLength = fileName.Length;
 
                 FileStream ws = new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.None);
 
@@ -1041,7 +1030,7 @@ namespace DLUtility
                 {
                     chksum = (byte)(chksum + bChkSum[i]);
                 }
-                return string.Format("{00:X}", chksum);
+                return string.Format("{0:X}", chksum);
             }
             else
             {
