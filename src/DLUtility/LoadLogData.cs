@@ -27,10 +27,10 @@ namespace DLUtility
 
         public int RxCount = 0;
         public int iTimeOut = 0;
-        public System.Data.DataTable tbRecorder = new System.Data.DataTable("DL-50/100 Recorders");
+        public System.Data.DataTable tbRecorder = new System.Data.DataTable(tbName2);
 
-        public System.Data.DataTable tbLoadFile = new System.Data.DataTable("Recorders are loaded from file");
-        public System.Data.DataTable tbLoadFile_ForDraw = new System.Data.DataTable("Copy file to draw");  //畫圖用的，沒有檔案氣候時間欄
+        public System.Data.DataTable tbLoadFile = new System.Data.DataTable(tbName);
+        public System.Data.DataTable tbLoadFile_ForDraw = new System.Data.DataTable(tbName3);  //畫圖用的，沒有檔案氣候時間欄
         public DataSet ds = new DataSet("dss");
 
         public static bool isAddDT2table;
@@ -167,7 +167,7 @@ namespace DLUtility
         private int ReadDataFromFile()//POINT
         {          
             string line = string.Empty;
-            Main.testRecorders = new DL100_Recorder[16368];  //創建新陣列，實體
+            Main.testRecorders = new DL100_Recorder[Main.MaxNumOfRecordIndex];  //創建新陣列，實體
 
             StreamReader sr = new StreamReader(txtFileName.Text);            
             try
