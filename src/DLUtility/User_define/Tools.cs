@@ -81,16 +81,12 @@ namespace DLUtility.User_define
 
         public int CalculateInterval(long StartTicks, long EndTicks)
         {
-            int Interval = 0;
-            Interval = (int)((EndTicks - StartTicks) / 10);
-            return Interval;
+            return (int)((EndTicks - StartTicks) / 10);
         }
 
         public string[] GetExistCOMPort()
         {            
-            string[] COMPortList = new string[256];
-            COMPortList = System.IO.Ports.SerialPort.GetPortNames();
-            return COMPortList;
+            return System.IO.Ports.SerialPort.GetPortNames();
         }
 
         /// <summary>
@@ -102,7 +98,7 @@ namespace DLUtility.User_define
             s = s.Replace(" ", "");
             byte[] buffer = new byte[s.Length / 2];
             for (int i = 0; i < s.Length; i += 2)
-                buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
             return buffer;
         }
 
